@@ -6,6 +6,7 @@ public class TmpContent : MonoBehaviour
     [SerializeField] string content = "";
 
     TextMeshProUGUI myText;
+    bool changed;
 
     void Start()
     {
@@ -13,7 +14,7 @@ public class TmpContent : MonoBehaviour
 
         // An empty content means no lookup, so the label shows empty text until ChangeTo is
         // called.
-        if (content != "")
+        if (content != "" && !changed)
         {
             content = STR.STRING[content];
         }
@@ -33,5 +34,6 @@ public class TmpContent : MonoBehaviour
     public void ChangeTo(string change)
     {
         content = STR.STRING[change];
+        changed = true;
     }
 }

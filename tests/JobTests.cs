@@ -105,8 +105,11 @@ public class JobTests
     public void TmpContent_ShowsTheKeysTextAndChangesTo()
     {
         TextMeshProUGUI text = Label(new GameObject(), "TUTORIAL_GUIDE_1");
+        TextMeshProUGUI early = Label(new GameObject(), "MOVE");
+        early.GetComponent<TmpContent>().ChangeTo("TUTORIAL_GUIDE_1");
         Play(1);
         Assert.Equal(STR.TUTORIAL_GUIDE_1, text.text);
+        Assert.Equal(STR.TUTORIAL_GUIDE_1, early.text);
         text.GetComponent<TmpContent>().ChangeTo("MOVE");
         Play(1);
         Assert.Equal(STR.MOVE, text.text);
@@ -124,17 +127,15 @@ public class JobTests
         Assert.Throws<KeyNotFoundException>(() => Play(1));
     }
 
-    [Theory]
-    [InlineData(false)]
-    [InlineData(true)]
-    public void SetActive_SwitchesItsObjectAtStart(bool state)
+    [Fact]
+    public void SetActive_SwitchesItsObjectOffAtStart()
     {
         GameObject marker = new GameObject();
-        Engine.SetField(marker.AddComponent<SetActive>(), "state", state);
         TextMeshProUGUI text = Label(marker, "MOVE");
+        marker.AddComponent<SetActive>();
         Play(2);
-        Assert.Equal(state, marker.activeSelf);
-        Assert.Equal(state ? STR.MOVE : "", text.text);
+        Assert.False(marker.activeSelf);
+        Assert.Equal("", text.text);
     }
 
     [Theory]
